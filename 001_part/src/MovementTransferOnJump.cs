@@ -1,0 +1,7 @@
+[System.Serializable]
+public enum MovementTransferOnJump {
+    None = 0,
+    InitTransfer = 1,
+    PermaTransfer = 2,
+    PermaLocked = 3,
+}
