@@ -397,6 +397,7 @@ namespace UnityEngine
 		public static float Min(float a, float b) { return Math.Min(a, b); }
 		// Adding 0 turns -0 into 0, which prints as Unity's Mono does.
 		public static float Round(float f) { return (float)Math.Round(f) + 0f; }
+		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 	}
 
 	public static class Random
@@ -501,6 +502,7 @@ namespace UnityEngine
 		public static string loadedLevelName { get { return Engine.scenes[loadedLevel].Key; } }
 		public static void LoadLevel(int index) { Engine.pendingLevel = index; }
 		public static void LoadLevel(string name) { LoadLevel(Engine.scenes.FindIndex(s => s.Key == name)); }
+		public static void Quit() { Environment.Exit(0); }
 	}
 
 	public static class Debug

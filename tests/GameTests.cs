@@ -128,7 +128,7 @@ public class GameTests
 		game.StandardInput.Write("frames 1\nclick quitButtonClicked\nshow\n");
 		string shown = game.StandardOutput.ReadToEnd();
 		Assert.True(game.WaitForExit(20000));
-		Assert.NotEqual(0, game.ExitCode);
+		Assert.Equal(0, game.ExitCode);
 		Assert.Contains("AdMob: init", shown);
 		Assert.DoesNotContain("lbMermi", shown);
 	}
@@ -153,7 +153,7 @@ public class GameTests
 		Assert.Equal("275", Label("lbNefes"));
 		Assert.Equal("10/6", Label("lbMayin"));
 		Assert.Equal("2/2", Label("lbUcakPencere"));
-		Assert.Equal("155$", Label("lbToplamPara"));
+		Assert.Equal("185$", Label("lbToplamPara"));
 	}
 
 	[Fact]
@@ -167,17 +167,17 @@ public class GameTests
 		Assert.Equal("filled to capacity", Label("lbUyari"));
 		Run("click UcakClicked");
 		Assert.Equal("filled to capacity", Label("lbUyari"));
-		PlayerPrefs.SetInt("ToplamPara miktari", 10);
+		PlayerPrefs.SetInt("ToplamPara miktari", 9);
 		foreach (string item in new[] { "MermiClicked", "NefesClicked", "MayinClicked", "UcakClicked" })
 		{
 			Run("frames 1", "click " + item);
 			Assert.Equal("do not have enough money", Label("lbUyari"));
 		}
-		Assert.Equal(10, Stored("ToplamPara miktari"));
+		Assert.Equal(9, Stored("ToplamPara miktari"));
 		PlayerPrefs.SetInt("Mermi miktari", 0);
 		PlayerPrefs.SetInt("Ucak miktari", 0);
 		Run("frames 1");
-		Assert.Equal("10$", Label("lbToplamPara"));
+		Assert.Equal("9$", Label("lbToplamPara"));
 		Run("frames 1");
 		Assert.Equal("75$", Label("lbToplamPara"));
 	}

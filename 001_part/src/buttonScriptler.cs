@@ -358,7 +358,7 @@ public class buttonScriptler : MonoBehaviour {
 	}
 	
 	public void quitButtonClicked () {
-		System.Diagnostics.Process.GetCurrentProcess().Kill();
+		Application.Quit();
 	}
 	
 	public void startButtonClicked () {

@@ -70,12 +70,12 @@ public class kayitlar : MonoBehaviour {
 	
 	void MermiClicked(){
 		
-		if (ToplamPara>10)
+		if (ToplamPara>=10)
 		{
 			Mermi=Mermi +10;
 			PlayerPrefs.SetInt("Mermi miktari",Mermi);
 			
-			ToplamPara = ToplamPara -15;
+			ToplamPara = ToplamPara -10;
 			PlayerPrefs.SetInt("ToplamPara miktari",ToplamPara);
 			
 			lbUyari.text = "-10$".ToString();
@@ -89,12 +89,12 @@ public class kayitlar : MonoBehaviour {
 	
 	void NefesClicked(){
 		
-		if (ToplamPara>25)
+		if (ToplamPara>=25)
 		{
 			Nefes=Nefes +25;
 			PlayerPrefs.SetFloat("Nefes miktari",Nefes);
 			
-			ToplamPara = ToplamPara -50;
+			ToplamPara = ToplamPara -25;
 			PlayerPrefs.SetInt("ToplamPara miktari",ToplamPara);
 			
 			lbUyari.text = "-25$".ToString();
@@ -108,7 +108,7 @@ public class kayitlar : MonoBehaviour {
 	
 	void MayinClicked(){
 		
-		if (ToplamPara>30)
+		if (ToplamPara>=30)
 		{
 			if (Mayin<10)
 			{
@@ -136,7 +136,7 @@ public class kayitlar : MonoBehaviour {
 	}
 	
 	void UcakClicked(){
-		if (ToplamPara>250)
+		if (ToplamPara>=250)
 		{
 			if (Ucak<2)
 			{

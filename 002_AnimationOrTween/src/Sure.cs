@@ -25,13 +25,13 @@ public class Sure : MonoBehaviour {
         if(SaniyeSay.renderer.enabled == false)
         {
           saniye -= Time.deltaTime;
-		  if(saniye < 10)
+		  if(Mathf.RoundToInt(saniye) < 10)
 	 	 {
-	    	lbSure.text = "" + dakika + ".0" + Mathf.Round(saniye);
+	    	lbSure.text = "" + dakika + ".0" + Mathf.RoundToInt(saniye);
 	 	 }
 	 	 else
 	 	 {
-	    	lbSure.text = "" + dakika + "." + Mathf.Round(saniye);
+	    	lbSure.text = "" + dakika + "." + Mathf.RoundToInt(saniye);
 	 	 }
 	    if(saniye < 0) 
 	 	 {
