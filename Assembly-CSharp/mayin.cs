@@ -1,21 +1,24 @@
-[System.Serializable]
-public class mayin : UnityEngine.MonoBehaviour {
-    public UnityEngine.Transform Mayin = (null);
-    public UnityEngine.AudioClip BombaSesi = (null);
-    public UnityEngine.GameObject Panel = (null);
-    public UnityEngine.GameObject mayinPuanObj = (null);
+using System.Collections;
+using UnityEngine;
 
-    public virtual void Start() {
-        Panel = UnityEngine.GameObject.Find("Panel");
-        mayinPuanObj = UnityEngine.GameObject.Find("mayinPuanObj");
+[System.Serializable]
+public class mayin : MonoBehaviour {
+    public Transform Mayin;
+    public AudioClip BombaSesi;
+    public GameObject Panel;
+    public GameObject mayinPuanObj;
+
+    public void Start() {
+        Panel = GameObject.Find("Panel");
+        mayinPuanObj = GameObject.Find("mayinPuanObj");
     }
 
-    public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider CarptigimSey) {
+    public IEnumerator OnTriggerEnter(Collider CarptigimSey) {
         ((Status)CarptigimSey.gameObject.GetComponent(typeof(Status))).Dead();
-        UnityEngine.AudioSource.PlayClipAtPoint(BombaSesi, Panel.transform.position);
-        UnityEngine.Object.Instantiate(Mayin, transform.position, transform.rotation);
+        AudioSource.PlayClipAtPoint(BombaSesi, Panel.transform.position);
+        Instantiate(Mayin, transform.position, transform.rotation);
         mayinPuanObj.renderer.enabled = true;
-        yield return new UnityEngine.WaitForSeconds(3);
+        yield return new WaitForSeconds(3);
         if (name == "A01(Clone)") {
             buttonScriptler.A01 = true;
         } else if (name == "A02(Clone)") {
@@ -41,6 +44,6 @@ public class mayin : UnityEngine.MonoBehaviour {
         } else if (name == "A10(Clone)") {
             buttonScriptler.A10 = true;
         }
-        UnityEngine.Object.Destroy(this.gameObject);
+        Destroy(gameObject);
     }
 }
