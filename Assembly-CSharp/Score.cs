@@ -76,13 +76,13 @@ public class Score : MonoBehaviour
         if (mayinPuanObj.renderer.enabled == true)
         {
             mayinPuanObj.renderer.enabled = false;
-            int rasgelePara = Random.Range(12000, 18000);
+            int rasgelePuan = Random.Range(12000, 18000);
             if (ComboSayisi > 1)
             {
-                ScorePrint = ScorePrint + (rasgelePara * ComboSayisi);
-                gostergePuan.text = rasgelePara + " x" + ComboSayisi.ToString();
+                ScorePrint = ScorePrint + (rasgelePuan * ComboSayisi);
+                gostergePuan.text = rasgelePuan + " x" + ComboSayisi.ToString();
             }
-            else { ScorePrint = ScorePrint + rasgelePara; gostergePuan.text = rasgelePara.ToString(); }
+            else { ScorePrint = ScorePrint + rasgelePuan; gostergePuan.text = rasgelePuan.ToString(); }
             lbScore.text = ScorePrint.ToString();
             lbSonScore.text = ScorePrint.ToString();
             PuanKapat = true;
@@ -272,13 +272,13 @@ public class Score : MonoBehaviour
         int UcakSayisi = PlayerPrefs.GetInt("Ucak miktari");
         if (UcakSayisi > 0){ 
         yield return new WaitForSeconds(4);
-        int rasgelePara = Random.Range(17500, 21000);
+        int rasgelePuan = Random.Range(17500, 21000);
         if (ComboSayisi > 1)
         {
-            ScorePrint = ScorePrint + (rasgelePara * ComboSayisi);
-            gostergePuan.text = rasgelePara + " x" + ComboSayisi.ToString();
+            ScorePrint = ScorePrint + (rasgelePuan * ComboSayisi);
+            gostergePuan.text = rasgelePuan + " x" + ComboSayisi.ToString();
         }
-        else { ScorePrint = ScorePrint + rasgelePara; gostergePuan.text = rasgelePara.ToString(); }
+        else { ScorePrint = ScorePrint + rasgelePuan; gostergePuan.text = rasgelePuan.ToString(); }
 
         lbScore.text = ScorePrint.ToString();
         lbSonScore.text = ScorePrint.ToString();
